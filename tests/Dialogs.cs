@@ -19,8 +19,10 @@ namespace Tests
         /// Runs action on this thread and returns the text of every modal form that opened while it
         /// ran, in order. Each is closed with DialogResult.OK, unless handle is given: then handle
         /// gets the form and must close it itself (e.g. form.AcceptButton.PerformClick()).
+        /// Only forms of this thread are taken, unless anyThread is set (a form shown from a worker
+        /// thread is then handled on its own thread); tests running in parallel should not set it.
         /// </summary>
-        public static List<string> WhileModal(Action action, Action<Form> handle = null)
+        public static List<string> WhileModal(Action action, Action<Form> handle = null, bool anyThread = false)
         {
             List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
@@ -30,7 +32,7 @@ namespace Tests
                 {
                     foreach (Form form in OpenForms())
                     {
-                        if (!form.Modal || !form.Visible || !seen.Add(form)) { continue; }
+                        if (!form.Modal || !form.Visible || (form.InvokeRequired && !anyThread) || !seen.Add(form)) { continue; }
                         texts.Add(TextOf(form));
                         Action<Form> act = handle ?? (f => f.DialogResult = DialogResult.OK);
                         if (form.InvokeRequired) { form.BeginInvoke(act, form); } else { act(form); }
