@@ -636,5 +636,151 @@ namespace AxCHILKATHTTPLib
             }
         }
     }
+
+    /// <summary>
+    /// The HTTP component itself. Only its events are wrapped: the control reaches them through
+    /// AxChilkatHttpEventMulticaster, which calls the RaiseOn methods below. As with the other
+    /// wrappers, the CLSID in the attribute and the string given to the base constructor name the
+    /// same class.
+    /// </summary>
+    [System.Windows.Forms.AxHost.ClsidAttribute("{c2805655-aaa4-4650-bd3a-5375f194ecf6}")]
+    [System.ComponentModel.DesignTimeVisible(true)]
+    public class AxChilkatHttp : System.Windows.Forms.AxHost
+    {
+        /// <summary>
+        /// Null until AttachInterfaces succeeds, as in the request wrapper.
+        /// </summary>
+        private CHILKATHTTPLib.IChilkatHttp ocx;
+
+        /// <summary>
+        /// The sink handed to the control in CreateSink; it forwards each COM event to this wrapper.
+        /// </summary>
+        private AxChilkatHttpEventMulticaster eventMulticaster;
+
+        /// <summary>
+        /// The connection made in CreateSink; DetachSink disconnects it.
+        /// </summary>
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+
+        public AxChilkatHttp()
+            : base("c2805655-aaa4-4650-bd3a-5375f194ecf6")
+        {
+        }
+
+        public event _IChilkatHttpEvents_PercentDoneEventHandler PercentDone;
+
+        public event _IChilkatHttpEvents_AbortCheckEventHandler AbortCheck;
+
+        public event System.EventHandler BeginSend;
+
+        public event System.EventHandler BeginReceive;
+
+        public event _IChilkatHttpEvents_EndSendEventHandler EndSend;
+
+        public event _IChilkatHttpEvents_EndReceiveEventHandler EndReceive;
+
+        public event System.EventHandler HttpChunked;
+
+        public event _IChilkatHttpEvents_HttpRedirectEventHandler HttpRedirect;
+
+        public event _IChilkatHttpEvents_ProgressInfoEventHandler ProgressInfo;
+
+        public event _IChilkatHttpEvents_ReceiveRateEventHandler ReceiveRate;
+
+        /// <summary>
+        /// Gives the control the sink for its events. A control that offers no connection point
+        /// leaves the cookie null, and its events are then never raised.
+        /// </summary>
+        protected override void CreateSink()
+        {
+            try
+            {
+                this.eventMulticaster = new AxChilkatHttpEventMulticaster(this);
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CHILKATHTTPLib._IChilkatHttpEvents));
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        protected override void DetachSink()
+        {
+            try
+            {
+                this.cookie.Disconnect();
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Same rule as the request wrapper: a failed cast is dropped and ocx stays null.
+        /// </summary>
+        protected override void AttachInterfaces()
+        {
+            try
+            {
+                this.ocx = (CHILKATHTTPLib.IChilkatHttp)GetOcx();
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Called by the multicaster on each COM event. A handler runs synchronously, so whatever
+        /// it writes into the event object (abort) is there when the multicaster reads it back.
+        /// </summary>
+        internal void RaiseOnPercentDone(object sender, _IChilkatHttpEvents_PercentDoneEvent e)
+        {
+            if (this.PercentDone != null) this.PercentDone(sender, e);
+        }
+
+        internal void RaiseOnAbortCheck(object sender, _IChilkatHttpEvents_AbortCheckEvent e)
+        {
+            if (this.AbortCheck != null) this.AbortCheck(sender, e);
+        }
+
+        internal void RaiseOnBeginSend(object sender, System.EventArgs e)
+        {
+            if (this.BeginSend != null) this.BeginSend(sender, e);
+        }
+
+        internal void RaiseOnBeginReceive(object sender, System.EventArgs e)
+        {
+            if (this.BeginReceive != null) this.BeginReceive(sender, e);
+        }
+
+        internal void RaiseOnEndSend(object sender, _IChilkatHttpEvents_EndSendEvent e)
+        {
+            if (this.EndSend != null) this.EndSend(sender, e);
+        }
+
+        internal void RaiseOnEndReceive(object sender, _IChilkatHttpEvents_EndReceiveEvent e)
+        {
+            if (this.EndReceive != null) this.EndReceive(sender, e);
+        }
+
+        internal void RaiseOnHttpChunked(object sender, System.EventArgs e)
+        {
+            if (this.HttpChunked != null) this.HttpChunked(sender, e);
+        }
+
+        internal void RaiseOnHttpRedirect(object sender, _IChilkatHttpEvents_HttpRedirectEvent e)
+        {
+            if (this.HttpRedirect != null) this.HttpRedirect(sender, e);
+        }
+
+        internal void RaiseOnProgressInfo(object sender, _IChilkatHttpEvents_ProgressInfoEvent e)
+        {
+            if (this.ProgressInfo != null) this.ProgressInfo(sender, e);
+        }
+
+        internal void RaiseOnReceiveRate(object sender, _IChilkatHttpEvents_ReceiveRateEvent e)
+        {
+            if (this.ReceiveRate != null) this.ReceiveRate(sender, e);
+        }
+    }
 }
 #pragma warning restore  1591
