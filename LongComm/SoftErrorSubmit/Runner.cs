@@ -1,5 +1,4 @@
 using System.Threading;
-using System.Windows.Forms;
 
 namespace SoftErrorSubmit
 {
@@ -24,7 +23,10 @@ namespace SoftErrorSubmit
         {
             Thread th = new Thread(delegate()
             {
-                Application.Run(new ErrorSubForm(stackTrace, methodName, programName, exceptionType, message, extra));
+                using (ErrorSubForm frm = new ErrorSubForm(stackTrace, methodName, programName, exceptionType, message, extra))
+                {
+                    frm.ShowDialog();
+                }
             });
             th.SetApartmentState(ApartmentState.STA);
             th.IsBackground = true;
