@@ -6,7 +6,6 @@
 using System.Threading;
 using System.Windows.Forms;
 
-using LongComm.UsrInfo;
 using LongWebBrowserShell.Forms;
 using ResComm.Alibaba;
 

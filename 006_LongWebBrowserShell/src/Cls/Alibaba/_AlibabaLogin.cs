@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using mshtml;
 
 using LongWebBrowserShell.Forms;
-using LongWebBrowserShell.Comm;
 
 namespace LongWebBrowserShell.Cls.Alibaba
 {

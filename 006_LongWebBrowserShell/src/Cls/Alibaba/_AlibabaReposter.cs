@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using mshtml;
-using LongNetControls;
 using LongWebBrowser;
 using PlugIn.Alibaba;
 using LongComm.LongConfig;
