@@ -1,0 +1,214 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading;
+using LongWebBrowserShell.Cls.Alibaba;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A test-side fake of one of the shell's mshtml interfaces. Those interfaces are embedded
+    /// interop types compiled into the shell, which C# hides from other assemblies (CS1748), so a
+    /// plain class here cannot name them; the fake is a proxy of the shell's own interface type
+    /// made at run time, and every call on it goes to the handler with the member's name
+    /// ("get_outerHTML", "getAttribute", "item", ...) and its arguments.
+    /// </summary>
+    class MshtmlFake : RealProxy
+    {
+        private readonly Func<string, object[], object> handler;
+
+        private MshtmlFake(string interfaceName, Func<string, object[], object> handler)
+            : base(typeof(LongWebBrowserShell.JSRunnerForm).Assembly.GetType(interfaceName, true))
+        {
+            this.handler = handler;
+        }
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            IMethodCallMessage call = (IMethodCallMessage)msg;
+            return new ReturnMessage(handler(call.MethodName, call.Args), null, 0, call.LogicalCallContext, call);
+        }
+
+        /// <summary>An element with its markup, its data-config attribute and its child elements.</summary>
+        public static object Element(string outerHtml, string dataConfig, params object[] children)
+        {
+            object collection = new MshtmlFake("mshtml.IHTMLElementCollection", (name, args) =>
+                name == "get_length" ? (object)children.Length : children[(int)args[0]]).GetTransparentProxy();
+            return new MshtmlFake("mshtml.IHTMLElement", (name, args) =>
+            {
+                switch (name)
+                {
+                    case "get_outerHTML": return outerHtml;
+                    case "get_children": return collection;
+                    case "getAttribute": return (string)args[0] == "data-config" ? dataConfig : null;
+                    default: throw new NotSupportedException(name);
+                }
+            }).GetTransparentProxy();
+        }
+    }
+
+    /// <summary>
+    /// The shell (006): Main's argument checks, run as the named program copies in bin/ under
+    /// mono, and the rules the repost engine reads product rows by, on fakes of the MSHTML DOM.
+    /// </summary>
+    public class ShellTests
+    {
+        #region Main: argument checks
+        /// <summary>The repository's bin/ with the shell copies, found upwards from the tests.</summary>
+        static string BinDir()
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                if (File.Exists(Path.Combine(dir.FullName, "bin", "JsEngineRunner.exe")))
+                {
+                    return Path.Combine(dir.FullName, "bin");
+                }
+            }
+            throw new DirectoryNotFoundException("bin/JsEngineRunner.exe");
+        }
+
+        /// <summary>
+        /// Each start would open its form but for the one rule it breaks: the script file is there
+        /// (but in the missing-file case), so the process ending by itself, with exit code 0,
+        /// shows that Main returned before Application.Run.
+        /// </summary>
+        [Theory]
+        [InlineData("JsEngineEditor", "0", null)]                               // one argument, not two
+        [InlineData("JsEngineRunner", "0 a_12_b.test extra", "a_12_b.test")]    // three arguments
+        [InlineData("JsEngineRunnerV", "0 a_12.test", "a_12.test")]             // two "_" parts, not three
+        [InlineData("JsEngineRunner", "0 a_12_b.txt", "a_12_b.txt")]            // neither .test, .dat nor .demo
+        [InlineData("JsEngineRunner", "0 a_12_nofile.test", null)]              // no such script file
+        public void Main_BadArguments_EndWithoutWindow(string program, string arguments, string scriptName)
+        {
+            string bin = BinDir();
+            string scriptPath = scriptName == null ? null : Path.Combine(bin, "RunJsTemp", scriptName);
+            if (scriptPath != null)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(scriptPath));
+                File.WriteAllText(scriptPath, "var a = 1;");
+            }
+            try
+            {
+                ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, program + ".exe") + "\" " + arguments);
+                start.UseShellExecute = false;
+                start.WorkingDirectory = bin;
+                using (Process proc = Process.Start(start))
+                {
+                    bool ended = proc.WaitForExit(60000);
+                    if (!ended)
+                    {
+                        proc.Kill();
+                    }
+                    Assert.True(ended, program + " " + arguments + " kept running");
+                    Assert.Equal(0, proc.ExitCode);
+                }
+            }
+            finally
+            {
+                if (scriptPath != null)
+                {
+                    File.Delete(scriptPath);
+                }
+            }
+        }
+        #endregion
+
+        #region _AlibabaDataGetter.TrIHTMLElement2AlibabaProductInfo
+        static _AlibabaDataGetter.AlibabaProductInfo ReadRow(object trElement, int index = 0, string account = "acc")
+        {
+            MethodInfo method = typeof(_AlibabaDataGetter).GetMethod("TrIHTMLElement2AlibabaProductInfo", BindingFlags.Static | BindingFlags.NonPublic);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                return (_AlibabaDataGetter.AlibabaProductInfo)method.Invoke(null, new object[] { trElement, index, account });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ProductRow_ReadsJsonFromOfferId_NameFromFirstAnchor_PriceLowerEnd_Stock()
+        {
+            string config = "{\"qualityScore\":3,\"offerId\":\"123\",\"amount\":5,\"catName\":\"Tools\",\"indexInCurrentPage\":9}";
+            string html = "<tr><td><a title=\"Hammer\" href=\"#\">h</a><a title=\"Other\">o</a></td>"
+                + "<td><span class=\"num\">1.50~3.00</span></td><td><span class=\" NUM \">20</span></td>"
+                + "<td><span class=\"num\">99</span></td></tr>";
+
+            _AlibabaDataGetter.AlibabaProductInfo info = ReadRow(MshtmlFake.Element(html, config), 4, "seller");
+
+            Assert.True(info.isSuccess);
+            Assert.Equal("123", info.offerId);
+            Assert.Equal(5, info.amount);
+            Assert.Equal("Tools", info.catName);
+            Assert.Equal(0, info.qualityScore);        // before offerId: dropped
+            Assert.Equal(4, info.indexInCurrentPage);  // the caller's index wins over the JSON's
+            Assert.Equal("seller", info.belongAccount);
+            Assert.Equal("Hammer", info.productName);
+            Assert.Equal(1.5f, info.price);
+            Assert.Equal(20, info.num);                // the third num span is not read
+        }
+
+        [Theory]
+        [InlineData("{\"amount\":5}")]                              // no offerId
+        [InlineData("{\"offerId\":\"1\",\"x\":{\"offerId\":\"2\"}}")] // offerId twice
+        [InlineData("{\"a\":1,\"offerId\":\"1\",")]                  // JSON cut short
+        public void ProductRow_BadDataConfig_FailsWithEmptyRecord(string config)
+        {
+            _AlibabaDataGetter.AlibabaProductInfo info = ReadRow(MshtmlFake.Element("<tr><td><a title=\"n\">n</a></td></tr>", config));
+
+            Assert.False(info.isSuccess);
+            Assert.Null(info.offerId);
+            Assert.Null(info.productName);
+        }
+
+        [Fact]
+        public void ProductRow_UntitledFirstAnchor_AndUnreadableNumbers_GiveEmptyAndZero()
+        {
+            string html = "<tr><td><a href=\"#\">h</a><a title=\"Later\">o</a></td>"
+                + "<td><span class=\"num\">面议</span></td><td><span class=\"num\">1,200</span></td></tr>";
+
+            _AlibabaDataGetter.AlibabaProductInfo info = ReadRow(MshtmlFake.Element(html, "{\"offerId\":\"7\",\"price\":2.5,\"num\":3}"));
+
+            Assert.True(info.isSuccess);
+            Assert.Equal("", info.productName);
+            Assert.Equal(0f, info.price);
+            Assert.Equal(0, info.num);
+        }
+
+        [Fact]
+        public void ProductRow_WithoutNumSpans_KeepsJsonPriceAndStock()
+        {
+            _AlibabaDataGetter.AlibabaProductInfo info = ReadRow(MshtmlFake.Element("<tr><td>x</td></tr>", "{\"offerId\":\"7\",\"price\":2.5,\"num\":3}"));
+
+            Assert.True(info.isSuccess);
+            Assert.Equal("", info.productName);
+            Assert.Equal(2.5f, info.price);
+            Assert.Equal(3, info.num);
+        }
+        #endregion
+
+        #region _AlibabaElmtFinder.FindCheckBoxElmtFromTrElmt
+        [Fact]
+        public void FindCheckBox_FollowsFirstChildrenToLeaf_ChildlessRowIsItself()
+        {
+            MethodInfo method = typeof(_AlibabaElmtFinder).GetMethod("FindCheckBoxElmtFromTrElmt", BindingFlags.Static | BindingFlags.NonPublic);
+            object checkBox = MshtmlFake.Element("<input type=checkbox>", null);
+            object otherInput = MshtmlFake.Element("<input type=text>", null);
+            object firstCell = MshtmlFake.Element("<td>", null, MshtmlFake.Element("<label>", null, checkBox, otherInput));
+            object row = MshtmlFake.Element("<tr>", null, firstCell, MshtmlFake.Element("<td>", null, otherInput));
+            object emptyRow = MshtmlFake.Element("<tr></tr>", null);
+
+            Assert.Same(checkBox, method.Invoke(null, new object[] { row }));
+            Assert.Same(emptyRow, method.Invoke(null, new object[] { emptyRow }));
+        }
+        #endregion
+    }
+}
