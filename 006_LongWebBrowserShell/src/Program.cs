@@ -233,7 +233,7 @@ namespace LongWebBrowserShell
                 return;
             }
             LuncherProgramMainFormHwnd = (IntPtr)int.Parse(arg[0]);
-            runJsPath = CommPath.AlibabaPath.loacl_AliLoginJsPath;
+            runJsPath = ResComm.CommPath.AlibabaPath.loacl_AliLoginJsPath;
             projectIdStr = "-1";
             missionIdStr = "-1";
             programName = "AlibabaReposter";

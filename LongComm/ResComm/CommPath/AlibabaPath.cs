@@ -23,15 +23,3 @@ namespace ResComm.CommPath
         #endregion
     }
 }
-
-namespace CommPath
-{
-    /// <summary>
-    /// The shell writes CommPath.AlibabaPath.x in files that only say "using ResComm;", and a C#
-    /// using directive does not bring in nested namespaces, so that name is looked up from the
-    /// global namespace. This class only inherits the static paths of ResComm.CommPath.AlibabaPath.
-    /// </summary>
-    public class AlibabaPath : ResComm.CommPath.AlibabaPath
-    {
-    }
-}

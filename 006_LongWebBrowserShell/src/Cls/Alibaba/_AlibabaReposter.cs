@@ -29,7 +29,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
         /// <summary>
         /// 配置文件存储路径
         /// </summary>
-        internal static string configSavePath = CommPath.AlibabaPath.loacl_mdbDic + "\\AlibabaConfig.ini";
+        internal static string configSavePath = ResComm.CommPath.AlibabaPath.loacl_mdbDic + "\\AlibabaConfig.ini";
         /// <summary>
         /// 产品数据采集器
         /// </summary>
@@ -426,7 +426,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
             #region 读取配置文件看是否已经由用户进行配置
             // The address comes from a separate configuration file, not configSavePath. A built-in
             // default is used when it is empty.
-            string productListPageUrl = INIHelper.Read("config", "productsListPageUrl", CommPath.AlibabaPath.loacl_AliConfigPath);
+            string productListPageUrl = INIHelper.Read("config", "productsListPageUrl", ResComm.CommPath.AlibabaPath.loacl_AliConfigPath);
             if (string.IsNullOrEmpty(productListPageUrl))
             {
                 productListPageUrl = "https://offer.1688.com/offer/manage.htm";
