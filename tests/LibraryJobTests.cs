@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using LongComm.LongConfig;
+using LongWebBrowserShell.Cls;
+using LongWebBrowserShell.Cls.Alibaba;
+using PlugIn.Alibaba;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The project's own library (LongComm: INI, paths, error submission; PlugIn resources and the
+    /// placeholder picture) as the shell's and the plug-in's code reach it. Paths are the
+    /// library's, under Application.StartupPath; the tests run with MONO_IOMAP=all.
+    /// </summary>
+    public class LibraryJobTests
+    {
+        #region L2: product list page address from the Alibaba config INI
+        [Fact]
+        public void ProductListPage_ConfiguredAddress_ElseTheDefault()
+        {
+            string cfg = ResComm.CommPath.AlibabaPath.loacl_AliConfigPath;
+            Directory.CreateDirectory(ResComm.CommPath.AlibabaPath.loacl_mdbDic);
+            try
+            {
+                // The scheme is dropped and the rest must occur in the address (UTF-8 file).
+                File.WriteAllText(cfg, "[config]\r\nproductsListPageUrl=http://shop.example/产品/manage.htm\r\n", Encoding.UTF8);
+                Assert.True(_AlibabaDetect.NowPageIsProductListPage("https://shop.example/产品/manage.htm?page=2"));
+                Assert.False(_AlibabaDetect.NowPageIsProductListPage("https://offer.1688.com/offer/manage.htm"));
+
+                // An empty entry, then no file at all: the built-in default.
+                File.WriteAllText(cfg, "[config]\r\nproductsListPageUrl=\r\n");
+                Assert.True(_AlibabaDetect.NowPageIsProductListPage("http://offer.1688.com/offer/manage.htm?tab=1"));
+                File.Delete(cfg);
+                Assert.True(_AlibabaDetect.NowPageIsProductListPage("https://offer.1688.com/offer/manage.htm"));
+                Assert.False(_AlibabaDetect.NowPageIsProductListPage("https://shop.example/产品/manage.htm"));
+            }
+            finally
+            {
+                File.Delete(cfg);
+            }
+        }
+        #endregion
+
+        #region L5: editor/runner hand-over INI
+        [Fact]
+        public void HandOver_EditorHandleSaved_FeedBackReadsTheRunnersCookie()
+        {
+            string ini = ResComm.CommPathDic.runJsTempDic + @"\REinterActiveCfg.ini";
+            string pid = "9051";
+            // Saved again, the handle replaces the first one; RunnerSendEditMsg reads it this way.
+            EditorRunnerInterActive.SaveEditorHwnd(pid, "1111");
+            EditorRunnerInterActive.SaveEditorHwnd(pid, "4242");
+            Assert.Equal("4242", INIHelper.Read("EditorHwnd", pid, ini));
+
+            using (var webEx = new LongWebBrowser.WebBrowserEx())
+            {
+                // Nothing from the runner yet: empty cookie, no cookie set, no navigation.
+                EditorRunnerInterActive.EditorFeedBackMsg(pid, webEx);
+                Assert.Null(webEx.WebBrowser.Url);
+
+                // Entries as RunnerSendEditMsg writes them. A cookie without '=' is ignored.
+                INIHelper.Write("Url", pid, "http://shop.example/x", ini);
+                INIHelper.Write("Cookie", pid, "novalue", ini);
+                EditorRunnerInterActive.EditorFeedBackMsg(pid, webEx);
+                Assert.Null(webEx.WebBrowser.Url);
+
+                // A name=value pair read back goes to WinINet, which only Windows has.
+                INIHelper.Write("Cookie", pid, "sid=abc", ini);
+                Assert.Throws<DllNotFoundException>(() => EditorRunnerInterActive.EditorFeedBackMsg(pid, webEx));
+            }
+        }
+        #endregion
+
+        #region P2: msg from data-config, thumbnail, placeholder picture
+        [Fact]
+        public void MsgFromDataConfig_ExactlyOneOfferIdAndValidJson()
+        {
+            var getter = new AlibabaDataGetter();
+            Assert.Equal("新品", getter.GetMsgFromDataConfigStr("{\"catId\":\"7\",\"offerId\":\"5\",\"msg\":\"新品\"}"));
+            // Everything before offerId is dropped, msg with it.
+            Assert.Null(getter.GetMsgFromDataConfigStr("{\"msg\":\"前\",\"offerId\":\"5\"}"));
+            Assert.Equal("", getter.GetMsgFromDataConfigStr("{\"catId\":\"7\",\"msg\":\"x\"}"));
+            Assert.Equal("", getter.GetMsgFromDataConfigStr("{\"offerId\":\"5\",\"msg\":\"x\",\"offerIdOld\":\"4\"}"));
+            Assert.Equal("", getter.GetMsgFromDataConfigStr("{\"offerId\":\"5\",\"msg\":"));
+        }
+
+        [Fact]
+        public void Thumbnail_64High_AspectKept_ShorterImageUnscaled_PlaceholderShipped()
+        {
+            var getter = new AlibabaDataGetter();
+            using (Image t = getter.ReduceImageToSpecHeight(new Bitmap(200, 128), 64))
+            {
+                Assert.Equal(new Size(100, 64), t.Size);
+            }
+            using (Image t = getter.ReduceImageToSpecHeight(new Bitmap(150, 100), 64))
+            {
+                Assert.Equal(new Size(96, 64), t.Size);
+            }
+            var shortImg = new Bitmap(40, 30);
+            shortImg.SetPixel(3, 4, Color.Red);
+            using (Bitmap t = (Bitmap)getter.ReduceImageToSpecHeight(shortImg, 64))
+            {
+                Assert.Equal(new Size(40, 30), t.Size);
+                Assert.Equal(Color.Red.ToArgb(), t.GetPixel(3, 4).ToArgb());
+            }
+
+            // The picture used when a product has none: res\noImg.jpg beside the program.
+            string defaultPic = (string)typeof(AlibabaDataGetter)
+                .GetField("defaultPicPath", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(getter);
+            using (Image t = getter.ReduceImageToSpecHeight(Image.FromFile(defaultPic), 64))
+            {
+                Assert.Equal(64, t.Height);
+            }
+        }
+        #endregion
+
+        #region L6: error submission from the shell's exception handlers
+        static string reportPath = Application.StartupPath + @"\ErrorReport.txt";
+
+        /// <summary>
+        /// Runs the handler on another thread while this one pumps, so the Dialogs timer finds the
+        /// error form (modal on its own thread) and, with submit, clicks its submit button.
+        /// </summary>
+        static List<string> RunHandler(string name, object args, bool submit, List<string> shown)
+        {
+            MethodInfo handler = typeof(LongWebBrowserShell.Program).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic);
+            return Dialogs.WhileModal(() =>
+            {
+                Thread th = new Thread(() => handler.Invoke(null, new object[] { null, args }));
+                th.Start();
+                while (!th.Join(20))
+                {
+                    Application.DoEvents();
+                }
+            }, f =>
+            {
+                shown.Add(string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)));
+                if (submit) { ((IButtonControl)f.AcceptButton).PerformClick(); } else { f.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ExceptionHandlers_ShowErrorForm_SubmitRecordsTheReport()
+        {
+            Exception ex;
+            try { throw new InvalidOperationException("界面线程异常"); }
+            catch (Exception e) { ex = e; }
+            string before = File.Exists(reportPath) ? File.ReadAllText(reportPath) : "";
+            var shown = new List<string>();
+
+            // UI-thread handler: the form shows the six values; submit appends them with the time.
+            List<string> titles = RunHandler("Application_ThreadException", new ThreadExceptionEventArgs(ex), true, shown);
+            Assert.Equal(new[] { "错误提交" }, titles);
+            Assert.Contains("【异常信息】：界面线程异常", shown[0]);
+            Assert.Contains("【出错方法】：ExceptionHandlers_ShowErrorForm_SubmitRecordsTheReport", shown[0]);
+            Assert.Contains("【附加信息】：isTestMode=False", shown[0]);
+            string added = File.ReadAllText(reportPath).Substring(before.Length);
+            Assert.Contains("【提交时间】：" + DateTime.Now.ToString("yyyy-MM-dd"), added);
+            Assert.Contains("【程序名称】：LongWebBrowserShell", added);
+            Assert.Contains("【异常类型】：InvalidOperationException", added);
+            Assert.Contains("【堆栈调用】：" + ex.StackTrace, added);
+
+            // Other-thread handler: shown the same way; closed without submitting, nothing recorded.
+            // A thrown object that is no Exception shows nothing.
+            before = File.ReadAllText(reportPath);
+            titles = RunHandler("CurrentDomain_UnhandledException", new UnhandledExceptionEventArgs(ex, false), false, shown);
+            Assert.Equal(new[] { "错误提交" }, titles);
+            titles = RunHandler("CurrentDomain_UnhandledException", new UnhandledExceptionEventArgs("not an exception", false), false, shown);
+            Assert.Empty(titles);
+            Assert.Equal(before, File.ReadAllText(reportPath));
+        }
+        #endregion
+    }
+}
