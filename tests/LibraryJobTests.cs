@@ -55,6 +55,7 @@ namespace Tests
         {
             string ini = ResComm.CommPathDic.runJsTempDic + @"\REinterActiveCfg.ini";
             string pid = "9051";
+            if (File.Exists(ini)) { File.Delete(ini); }
             // Saved again, the handle replaces the first one; RunnerSendEditMsg reads it this way.
             EditorRunnerInterActive.SaveEditorHwnd(pid, "1111");
             EditorRunnerInterActive.SaveEditorHwnd(pid, "4242");
@@ -112,10 +113,12 @@ namespace Tests
                 Assert.Equal(Color.Red.ToArgb(), t.GetPixel(3, 4).ToArgb());
             }
 
-            // The picture used when a product has none: res\noImg.jpg beside the program.
+            // The picture used when a product has none: res\noImg.jpg beside the program. (Read
+            // through File: libgdiplus opens Image.FromFile's path natively, without MONO_IOMAP.)
             string defaultPic = (string)typeof(AlibabaDataGetter)
                 .GetField("defaultPicPath", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(getter);
-            using (Image t = getter.ReduceImageToSpecHeight(Image.FromFile(defaultPic), 64))
+            using (var ms = new MemoryStream(File.ReadAllBytes(defaultPic)))
+            using (Image t = getter.ReduceImageToSpecHeight(Image.FromStream(ms), 64))
             {
                 Assert.Equal(64, t.Height);
             }
@@ -126,25 +129,35 @@ namespace Tests
         static string reportPath = Application.StartupPath + @"\ErrorReport.txt";
 
         /// <summary>
-        /// Runs the handler on another thread while this one pumps, so the Dialogs timer finds the
-        /// error form (modal on its own thread) and, with submit, clicks its submit button.
+        /// Runs the handler on another thread, as the shell's handlers run; meanwhile the error
+        /// form (modal on a thread of its own) is found, its controls' text taken, and it is
+        /// submitted or closed on its own thread. Returns the titles of the forms handled.
         /// </summary>
         static List<string> RunHandler(string name, object args, bool submit, List<string> shown)
         {
             MethodInfo handler = typeof(LongWebBrowserShell.Program).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic);
-            return Dialogs.WhileModal(() =>
+            Thread th = new Thread(() => handler.Invoke(null, new object[] { null, args })) { IsBackground = true };
+            th.Start();
+            var titles = new List<string>();
+            var seen = new HashSet<Form>();
+            var done = new HashSet<Form>();
+            while (!th.Join(100))
             {
-                Thread th = new Thread(() => handler.Invoke(null, new object[] { null, args }));
-                th.Start();
-                while (!th.Join(20))
+                Form[] forms = new Form[Application.OpenForms.Count];
+                ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+                // A form is taken on the poll after the one that first saw it shown: Mono runs
+                // invoked calls while it is still mapping the window.
+                foreach (Form f in forms.Where(f => f.GetType().Namespace == "SoftErrorSubmit" && f.Visible && f.IsHandleCreated && !seen.Add(f) && done.Add(f)))
                 {
-                    Application.DoEvents();
+                    f.Invoke((MethodInvoker)delegate
+                    {
+                        titles.Add(f.Text);
+                        shown.Add(string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        if (submit) { ((IButtonControl)f.AcceptButton).PerformClick(); } else { f.Close(); }
+                    });
                 }
-            }, f =>
-            {
-                shown.Add(string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)));
-                if (submit) { ((IButtonControl)f.AcceptButton).PerformClick(); } else { f.Close(); }
-            });
+            }
+            return titles;
         }
 
         [Fact]
