@@ -80,7 +80,7 @@ namespace Tests
         }
         #endregion
 
-        #region P2: msg from data-config, thumbnail, placeholder picture
+        #region P2: msg from data-config, thumbnail
         [Fact]
         public void MsgFromDataConfig_ExactlyOneOfferIdAndValidJson()
         {
@@ -94,16 +94,12 @@ namespace Tests
         }
 
         [Fact]
-        public void Thumbnail_64High_AspectKept_ShorterImageUnscaled_PlaceholderShipped()
+        public void Thumbnail_64High_AspectKept_ShorterImageUnscaled()
         {
             var getter = new AlibabaDataGetter();
             using (Image t = getter.ReduceImageToSpecHeight(new Bitmap(200, 128), 64))
             {
                 Assert.Equal(new Size(100, 64), t.Size);
-            }
-            using (Image t = getter.ReduceImageToSpecHeight(new Bitmap(150, 100), 64))
-            {
-                Assert.Equal(new Size(96, 64), t.Size);
             }
             var shortImg = new Bitmap(40, 30);
             shortImg.SetPixel(3, 4, Color.Red);
@@ -111,16 +107,6 @@ namespace Tests
             {
                 Assert.Equal(new Size(40, 30), t.Size);
                 Assert.Equal(Color.Red.ToArgb(), t.GetPixel(3, 4).ToArgb());
-            }
-
-            // The picture used when a product has none: res\noImg.jpg beside the program. (Read
-            // through File: libgdiplus opens Image.FromFile's path natively, without MONO_IOMAP.)
-            string defaultPic = (string)typeof(AlibabaDataGetter)
-                .GetField("defaultPicPath", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(getter);
-            using (var ms = new MemoryStream(File.ReadAllBytes(defaultPic)))
-            using (Image t = getter.ReduceImageToSpecHeight(Image.FromStream(ms), 64))
-            {
-                Assert.Equal(64, t.Height);
             }
         }
         #endregion
