@@ -129,8 +129,7 @@ namespace Tests
             var done = new HashSet<Form>();
             while (!th.Join(100))
             {
-                Form[] forms = new Form[Application.OpenForms.Count];
-                ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+                Form[] forms = Dialogs.OpenForms();
                 // A form is taken on the poll after the one that first saw it shown: Mono runs
                 // invoked calls while it is still mapping the window.
                 foreach (Form f in forms.Where(f => f.GetType().Namespace == "SoftErrorSubmit" && f.Visible && f.IsHandleCreated && !seen.Add(f) && done.Add(f)))
