@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Threading;
+using LongComm.LongConfig;
 using LongWebBrowserShell.Cls.Alibaba;
 using Xunit;
 
@@ -53,12 +56,12 @@ namespace Tests
     }
 
     /// <summary>
-    /// The shell (006): Main's argument checks, run as the named program copies in bin/ under
-    /// mono, and the rules the repost engine reads product rows by, on fakes of the MSHTML DOM.
+    /// The shell (006): starts and Main's argument checks, run as the named program copies in bin/
+    /// under mono, and the rules the repost engine reads product rows by, on fakes of the MSHTML DOM.
     /// </summary>
     public class ShellTests
     {
-        #region Main: argument checks
+        #region Main: starts and argument checks
         /// <summary>The repository's bin/ with the shell copies, found upwards from the tests.</summary>
         static string BinDir()
         {
@@ -70,6 +73,124 @@ namespace Tests
                 }
             }
             throw new DirectoryNotFoundException("bin/JsEngineRunner.exe");
+        }
+
+        /// <summary>A program copy in bin/ started under mono, as a user starts it.</summary>
+        static Process StartCopy(string bin, string program, string arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, program + ".exe") + "\" " + arguments);
+            start.UseShellExecute = false;
+            start.WorkingDirectory = bin;
+            return Process.Start(start);
+        }
+
+        /// <summary>
+        /// Reads the file until its text passes the check, for at most 60 s; false if it never does.
+        /// </summary>
+        static bool PollFile(string path, Func<string, bool> check)
+        {
+            for (Stopwatch watch = Stopwatch.StartNew(); watch.Elapsed < TimeSpan.FromSeconds(60); Thread.Sleep(100))
+            {
+                try
+                {
+                    if (File.Exists(path) && check(File.ReadAllText(path)))
+                    {
+                        return true;
+                    }
+                }
+                catch (IOException)
+                {
+                    // The program is writing it; read again.
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Ends the started program, then puts each file back as it was (bytes, or absent when null).
+        /// </summary>
+        static void EndAndRestore(Process proc, Dictionary<string, byte[]> before)
+        {
+            if (proc != null)
+            {
+                if (!proc.HasExited)
+                {
+                    proc.Kill();
+                }
+                proc.WaitForExit();
+                proc.Dispose();
+            }
+            foreach (KeyValuePair<string, byte[]> file in before)
+            {
+                if (file.Value == null)
+                {
+                    File.Delete(file.Key);
+                }
+                else
+                {
+                    File.WriteAllBytes(file.Key, file.Value);
+                }
+            }
+        }
+
+        static byte[] BytesOrNull(string path)
+        {
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
+        }
+
+        /// <summary>
+        /// AlibabaReposter.exe 0 with the login script there: the runner form, once shown, starts
+        /// the cycle thread, whose first step logs "准备重发..." to the repost history. (Here the
+        /// thread then stops where Jet is missing, and the error form stays open.)
+        /// </summary>
+        [Fact]
+        public void RepostEngine_Start_CycleThreadLogsToHistory()
+        {
+            string alibaba = Path.Combine(BinDir(), "Alibaba");
+            string script = Path.Combine(alibaba, "AlibabaLogin.js");
+            string history = Path.Combine(alibaba, "AlibabaRepostHistory.txt");
+            Func<string, int> starts = text => text.Split('\n').Count(line => line.Contains("\t准备重发..."));
+            Dictionary<string, byte[]> before = new Dictionary<string, byte[]> { { script, BytesOrNull(script) }, { history, BytesOrNull(history) } };
+            int startsBefore = File.Exists(history) ? starts(File.ReadAllText(history)) : 0;
+            bool newFolder = !Directory.Exists(alibaba);
+            Directory.CreateDirectory(alibaba);
+            File.WriteAllText(script, "// login script");
+            Process proc = null;
+            try
+            {
+                proc = StartCopy(BinDir(), "AlibabaReposter", "0");
+                Assert.True(PollFile(history, text => starts(text) > startsBefore), "no new \"准备重发...\" in " + history);
+            }
+            finally
+            {
+                EndAndRestore(proc, before);
+                if (newFolder)
+                {
+                    Directory.Delete(alibaba, true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// JsEngineEditor.exe 0 id: the editor's Load saves its window handle for the project, where
+        /// the runner's hand-over reads it back.
+        /// </summary>
+        [Fact]
+        public void Editor_Start_SavesItsHandleForTheProject()
+        {
+            string ini = Path.Combine(BinDir(), "RunJsTemp", "REinterActiveCfg.ini");
+            Dictionary<string, byte[]> before = new Dictionary<string, byte[]> { { ini, BytesOrNull(ini) } };
+            Process proc = null;
+            try
+            {
+                proc = StartCopy(BinDir(), "JsEngineEditor", "0 9061");
+                long handle;
+                Assert.True(PollFile(ini, text => long.TryParse(INIHelper.Read("EditorHwnd", "9061", ini), out handle)), "no [EditorHwnd] 9061=<handle> in " + ini);
+            }
+            finally
+            {
+                EndAndRestore(proc, before);
+            }
         }
 
         /// <summary>
@@ -94,10 +215,7 @@ namespace Tests
             }
             try
             {
-                ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, program + ".exe") + "\" " + arguments);
-                start.UseShellExecute = false;
-                start.WorkingDirectory = bin;
-                using (Process proc = Process.Start(start))
+                using (Process proc = StartCopy(bin, program, arguments))
                 {
                     bool ended = proc.WaitForExit(60000);
                     if (!ended)
