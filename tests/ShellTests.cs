@@ -85,15 +85,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// Reads the file until its text passes the check, for at most 60 s; false if it never does.
+        /// Checks a file the program writes until the check holds, for at most 60 s; false if it
+        /// never does.
         /// </summary>
-        static bool PollFile(string path, Func<string, bool> check)
+        static bool PollFile(Func<bool> check)
         {
             for (Stopwatch watch = Stopwatch.StartNew(); watch.Elapsed < TimeSpan.FromSeconds(60); Thread.Sleep(100))
             {
                 try
                 {
-                    if (File.Exists(path) && check(File.ReadAllText(path)))
+                    if (check())
                     {
                         return true;
                     }
@@ -146,7 +147,8 @@ namespace Tests
         [Fact]
         public void RepostEngine_Start_CycleThreadLogsToHistory()
         {
-            string alibaba = Path.Combine(BinDir(), "Alibaba");
+            string bin = BinDir();
+            string alibaba = Path.Combine(bin, "Alibaba");
             string script = Path.Combine(alibaba, "AlibabaLogin.js");
             string history = Path.Combine(alibaba, "AlibabaRepostHistory.txt");
             Func<string, int> starts = text => text.Split('\n').Count(line => line.Contains("\t准备重发..."));
@@ -158,8 +160,8 @@ namespace Tests
             Process proc = null;
             try
             {
-                proc = StartCopy(BinDir(), "AlibabaReposter", "0");
-                Assert.True(PollFile(history, text => starts(text) > startsBefore), "no new \"准备重发...\" in " + history);
+                proc = StartCopy(bin, "AlibabaReposter", "0");
+                Assert.True(PollFile(() => File.Exists(history) && starts(File.ReadAllText(history)) > startsBefore), "no new \"准备重发...\" in " + history);
             }
             finally
             {
@@ -178,14 +180,15 @@ namespace Tests
         [Fact]
         public void Editor_Start_SavesItsHandleForTheProject()
         {
-            string ini = Path.Combine(BinDir(), "RunJsTemp", "REinterActiveCfg.ini");
+            string bin = BinDir();
+            string ini = Path.Combine(bin, "RunJsTemp", "REinterActiveCfg.ini");
             Dictionary<string, byte[]> before = new Dictionary<string, byte[]> { { ini, BytesOrNull(ini) } };
             Process proc = null;
             try
             {
-                proc = StartCopy(BinDir(), "JsEngineEditor", "0 9061");
+                proc = StartCopy(bin, "JsEngineEditor", "0 9061");
                 long handle;
-                Assert.True(PollFile(ini, text => long.TryParse(INIHelper.Read("EditorHwnd", "9061", ini), out handle)), "no [EditorHwnd] 9061=<handle> in " + ini);
+                Assert.True(PollFile(() => long.TryParse(INIHelper.Read("EditorHwnd", "9061", ini), out handle)), "no [EditorHwnd] 9061=<handle> in " + ini);
             }
             finally
             {
