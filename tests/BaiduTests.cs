@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Baidu;
 using Baidu.Properties;
@@ -117,12 +119,26 @@ namespace Tests
         [Fact]
         public void FetchPageText_ConvertsAGb2312Page_AndKeepsAUtf8Page()
         {
-            // Under Mono Encoding.Default is UTF-8, so the converted bytes read back as Chinese.
-            string gb = Crawler.FetchPageText(site.Root + "/site/gb.example.cn/index.html");
-            Assert.Contains("<h1>中文简体编码页面</h1>", gb);
+            // The text reads back as Chinese whatever the system code page is: Mono's here (UTF-8),
+            // then GB2312, that of a Simplified Chinese Windows, set as the process's default.
+            FieldInfo defaultEncoding = typeof(Encoding).GetField("defaultEncoding", BindingFlags.Static | BindingFlags.NonPublic);
+            Encoding systemDefault = Encoding.Default;
+            foreach (Encoding codePage in new[] { systemDefault, Encoding.GetEncoding("gb2312") })
+            {
+                defaultEncoding.SetValue(null, codePage);
+                try
+                {
+                    string gb = Crawler.FetchPageText(site.Root + "/site/gb.example.cn/index.html");
+                    Assert.Contains("<h1>中文简体编码页面</h1>", gb);
 
-            string utf8 = Crawler.FetchPageText(site.Root + "/site/maps.example.org/");
-            Assert.Contains("<h1>在线地图服务</h1>", utf8);
+                    string utf8 = Crawler.FetchPageText(site.Root + "/site/maps.example.org/");
+                    Assert.Contains("<h1>在线地图服务</h1>", utf8);
+                }
+                finally
+                {
+                    defaultEncoding.SetValue(null, systemDefault);
+                }
+            }
         }
 
         [Theory]
@@ -169,8 +185,8 @@ namespace Tests
         [InlineData("caf=C3=A9!", "café!")]
         [InlineData("end=4", "end=4")]
         [InlineData("end=", "end=")]
-        [InlineData("a=3db", "a3db")]
-        public void DecodeQuotedPrintable_DecodesCodes_AndCopiesAnEqualsTooNearTheEnd(string source, string expected)
+        [InlineData("a=3db", "a=3db")]
+        public void DecodeQuotedPrintable_DecodesCodes_AndCopiesAnEqualsThatIsNoCode(string source, string expected)
         {
             Assert.Equal(expected, PageCrawler.DecodeQuotedPrintable(source));
         }

@@ -81,7 +81,8 @@ namespace Crawling
             {
                 result = (byte[])buffObj;
             }
-            return Encoding.Default.GetString(result);
+            // The bytes are UTF-8 by now, whatever the system code page is.
+            return Encoding.UTF8.GetString(result);
         }
 
         #endregion
@@ -375,6 +376,11 @@ namespace Crawling
                                 byte[] temp = { (byte)HexToInt(str_source.Substring(i + 1, 2)) };
                                 str_build.Append(Encoding.Default.GetString(temp));
                                 i += 2;
+                            }
+                            else
+                            {
+                                // Not a code: the '=' is copied as it is.
+                                str_build.Append(str_source.Substring(i, 1));
                             }
                         }
                         else
