@@ -73,9 +73,13 @@ namespace Tests
                 EditorRunnerInterActive.EditorFeedBackMsg(pid, webEx);
                 Assert.Null(webEx.WebBrowser.Url);
 
-                // A name=value pair read back goes to WinINet, which only Windows has.
-                INIHelper.Write("Cookie", pid, "sid=abc", ini);
-                Assert.Throws<DllNotFoundException>(() => EditorRunnerInterActive.EditorFeedBackMsg(pid, webEx));
+                // A name=value pair read back goes to WinINet, which only Windows has; so does a
+                // value holding '=', alone or among other cookies.
+                foreach (string cookie in new[] { "sid=abc", "t=YQ==", "t=YQ==; novalue" })
+                {
+                    INIHelper.Write("Cookie", pid, cookie, ini);
+                    Assert.Throws<DllNotFoundException>(() => EditorRunnerInterActive.EditorFeedBackMsg(pid, webEx));
+                }
             }
         }
         #endregion

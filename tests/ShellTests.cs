@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
@@ -49,6 +50,7 @@ namespace Tests
                     case "get_outerHTML": return outerHtml;
                     case "get_children": return collection;
                     case "getAttribute": return (string)args[0] == "data-config" ? dataConfig : null;
+                    case "click": return null;
                     default: throw new NotSupportedException(name);
                 }
             }).GetTransparentProxy();
@@ -329,6 +331,56 @@ namespace Tests
 
             Assert.Same(checkBox, method.Invoke(null, new object[] { row }));
             Assert.Same(emptyRow, method.Invoke(null, new object[] { emptyRow }));
+        }
+        #endregion
+
+        #region _AlibabaReposter.RepostHasntRepostProductsByStrategy
+        /// <summary>
+        /// The first page of a cycle under the given strategy setting: unmarked rows of the given
+        /// categories. Returns the statuses set. The lookup of the repost button that follows needs
+        /// IE's document, which Mono's browser lacks, so the call ends there, the statuses set.
+        /// </summary>
+        static List<string> FirstPageOfCycle(string strategy, params string[] categories)
+        {
+            string cfg = ResComm.CommPath.AlibabaPath.loacl_AliConfigPath;
+            Directory.CreateDirectory(ResComm.CommPath.AlibabaPath.loacl_mdbDic);
+            byte[] before = BytesOrNull(cfg);
+            File.WriteAllText(cfg, "[config]\r\nstrategyIndex=" + strategy + "\r\n");
+            // A new cycle, as StartRepost begins one.
+            typeof(_AlibabaReposter).GetField("allCycleNoRepeatStr", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
+            typeof(_AlibabaReposter).GetField("atLeastOneProductHasSetAsRepost", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            List<string> statuses = categories.Select(c => "").ToList();
+            List<_AlibabaDataGetter.AlibabaProductInfo> products = categories.Select(c => new _AlibabaDataGetter.AlibabaProductInfo { catName = c }).ToList();
+            Type rowType = typeof(_AlibabaReposter).Assembly.GetType("mshtml.IHTMLElement", true);
+            IList rows = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(rowType));
+            foreach (string c in categories)
+            {
+                rows.Add(MshtmlFake.Element("<tr>" + c + "</tr>", null));
+            }
+            MethodInfo method = typeof(_AlibabaReposter).GetMethod("RepostHasntRepostProductsByStrategy", BindingFlags.Static | BindingFlags.NonPublic);
+            try
+            {
+                using (var webEx = new LongWebBrowser.WebBrowserEx())
+                {
+                    var stop = Assert.Throws<TargetInvocationException>(() => method.Invoke(null, new object[] { webEx, rows, products, statuses }));
+                    Assert.IsType<NullReferenceException>(stop.InnerException);
+                }
+            }
+            finally
+            {
+                EndAndRestore(null, new Dictionary<string, byte[]> { { cfg, before } });
+            }
+            return statuses;
+        }
+
+        [Fact]
+        public void Strategy_OneRowStartsTheCycle_ThenEachCategoryOnce()
+        {
+            const string M = "已重发";
+            // One row starts the cycle; strategy 0 then takes each category not yet in the cycle.
+            Assert.Equal(new[] { M, "", M }, FirstPageOfCycle("0", "A", "A", "B"));
+            // Strategy 1: each category once on the page.
+            Assert.Equal(new[] { M, M, M, "" }, FirstPageOfCycle("1", "A", "B", "C", "B"));
         }
         #endregion
     }

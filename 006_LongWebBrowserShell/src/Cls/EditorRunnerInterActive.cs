@@ -94,7 +94,8 @@ namespace LongWebBrowserShell.Cls
         {
             MakeSureCreateDic();
             // Reads whatever the runner last wrote for this project. If nothing was written, the
-            // cookie string is empty and NavigateBySpecCookies returns without navigating.
+            // cookie string and address are empty and NavigateBySpecCookies returns without
+            // navigating.
             string cookieStr = INIHelper.Read("Cookie", projectIdStr, REinterActiveCfg);
             string urlStr = INIHelper.Read("Url", projectIdStr, REinterActiveCfg);
             NavigateBySpecCookies(webEx.WebBrowser,urlStr, cookieStr);
@@ -109,9 +110,13 @@ namespace LongWebBrowserShell.Cls
         /// <param name="allCookies"></param>
         private static void NavigateBySpecCookies(WebBrowser web, string urlStr, string allCookies)
         {
-            // An empty cookie string means no cookies are set and no navigation happens at all.
+            // An empty cookie string means no cookies are set; the address is still opened.
             if (string.IsNullOrEmpty(allCookies))
             {
+                if (!string.IsNullOrEmpty(urlStr))
+                {
+                    web.Navigate(urlStr);
+                }
                 return;
             }
 
@@ -126,9 +131,9 @@ namespace LongWebBrowserShell.Cls
                 {
                     return;
                 }
-                // The split has no count limit, so a value that itself contains '=' (such as
-                // "t=a=b") yields three parts and the pair is dropped.
-                arrayStr = allCookies.Split(new string[] { "=" }, StringSplitOptions.None);
+                // Split at the first '=' only, so a value that itself contains '=' (such as
+                // "t=a=b") stays whole.
+                arrayStr = allCookies.Split(new string[] { "=" }, 2, StringSplitOptions.None);
                 if (arrayStr.Length == 2)
                 {
                     cookieNameList.Add(arrayStr[0]);
@@ -141,17 +146,17 @@ namespace LongWebBrowserShell.Cls
             }
             else
             {
-                // "a=1; b=2" splits into "a=1" and " b=2". The leading space stays in the second
-                // name. Pieces without exactly one '=' are skipped silently.
+                // "a=1; b=2" splits into "a=1" and " b=2"; the space after ';' is trimmed from the
+                // name, and each piece splits at its first '='. Pieces without '=' are skipped.
                 string[] cookieHasSplitArray = allCookies.Split(new string[] { ";" }, StringSplitOptions.None);
                 foreach (string cookieStr in cookieHasSplitArray)
                 {
                     if (cookieStr.Contains("="))
                     {
-                        arrayStr = cookieStr.Split(new string[] { "=" }, StringSplitOptions.None);
+                        arrayStr = cookieStr.Split(new string[] { "=" }, 2, StringSplitOptions.None);
                         if (arrayStr.Length == 2)
                         {
-                            cookieNameList.Add(arrayStr[0]);
+                            cookieNameList.Add(arrayStr[0].Trim());
                             cookieValList.Add(arrayStr[1]);
                         }
                     }

@@ -174,8 +174,10 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     Application.DoEvents(); 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The rest of the page is not saved; the history tells why.
+                ResComm.Alibaba.AlibabaRepostHistory.WriteHistory(ResComm.Alibaba.AlibabaRepostHistory.HistoryType.common, "写入失败。" + ex.Message);
                 return false;
             }
             finally
@@ -209,9 +211,9 @@ namespace LongWebBrowserShell.Cls.Alibaba
                 cmd.CommandText = "delete from alibaba_product";
                 int num = cmd.ExecuteNonQuery();
 
-                // The date is recorded only when rows were actually deleted; with an empty table
-                // the next call deletes again, which changes nothing.
-                if (num > 0)
+                // The date is recorded once the delete has run, even on an empty table, so products
+                // saved later the same day are kept.
+                if (num >= 0)
                 {
                     LongComm.LongConfig.INIHelper.Write("alibaba", "currentProductsIniDate", DateTime.Now.ToShortDateString(), ResComm.CommPathDic.globalIniPath);
                 }
@@ -306,8 +308,14 @@ namespace LongWebBrowserShell.Cls.Alibaba
             GetImageByte(img, false);
 
             // The image is scaled to 64 pixels high and always encoded as JPEG for storage in the
-            // database column.
-            byte[] bytsPic = GetImageByte(ReduceImageToSpecHeight(img, 64), true);
+            // database column. Both images are then released, which frees the file.
+            System.Drawing.Image reducedImg = ReduceImageToSpecHeight(img, 64);
+            byte[] bytsPic = GetImageByte(reducedImg, true);
+            img.Dispose();
+            if (reducedImg != null)
+            {
+                reducedImg.Dispose();
+            }
 
             return bytsPic;
         }
@@ -337,6 +345,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     {
                         bitmapImg.Save(memoryStream, img.RawFormat);
                     }
+                    bitmapImg.Dispose();
                     // The stream is rewound before reading because Save leaves its position at the
                     // end.
                     bytes = new byte[memoryStream.Length];

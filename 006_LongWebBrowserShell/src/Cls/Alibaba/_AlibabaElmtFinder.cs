@@ -130,17 +130,18 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     }
                 }
             }
-            // Second pass over the same collection: returns the first input whose text, with
-            // spaces removed, is "确定" and whose markup contains "btn-submit", or null when none
-            // does.
+            // Second pass over the same collection: returns the first input whose value (an input
+            // has no inner text), with spaces removed, is "确定" and whose markup contains
+            // "btn-submit", or null when none does.
             for (int i = 0; i < inputElmtColl.length; i++)
             {
                 iElmt = inputElmtColl.item(i) as IHTMLElement;
-                if (string.IsNullOrEmpty(iElmt.innerText))
+                string inputValue = (iElmt as IHTMLInputElement).value;
+                if (string.IsNullOrEmpty(inputValue))
                 {
                     continue;
                 }
-                if (iElmt.innerText.Replace(" ", "").ToLower() == "确定" && iElmt.outerHTML.ToLower().Contains("btn-submit"))
+                if (inputValue.Replace(" ", "").ToLower() == "确定" && iElmt.outerHTML.ToLower().Contains("btn-submit"))
                 {
                     return iElmt;
                 }
@@ -287,15 +288,16 @@ namespace LongWebBrowserShell.Cls.Alibaba
                 {
                     iElmt = trElmtColl.item(i) as IHTMLElement;
                     // Each row carrying data-config is parsed by AlibabaDataGetter, and a later
-                    // row overwrites allMsg. The scan stops at the first row whose parse gives an
-                    // empty string.
+                    // row's message replaces allMsg. The scan stops at the first row whose parse
+                    // gives an empty string, keeping the message read before it.
                     if (iElmt.outerHTML.ToLower().Contains("data-config"))
                     {
-                        allMsg = dataGetter.GetMsgFromDataConfigStr(iElmt.getAttribute("data-config", 0));
-                        if (string.IsNullOrEmpty(allMsg))
+                        string rowMsg = dataGetter.GetMsgFromDataConfigStr(iElmt.getAttribute("data-config", 0));
+                        if (string.IsNullOrEmpty(rowMsg))
                         {
                             break;
                         }
+                        allMsg = rowMsg;
                     }
 
                     Application.DoEvents();

@@ -119,7 +119,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     #endregion
                     #region 依据轮换策略策略重发符合条件产品
                     // The strategy changes the statuses and returns them, so the saved statuses
-                    // show what was ticked on this page.
+                    // show what was reposted on this page.
                     allRepostProductHasStatusList = RepostHasntRepostProductsByStrategy(webEx, trElmtList, allProductsInNowPage, allRepostProductHasStatusList);
                     #endregion
                     #region 保存页面所有信息
@@ -168,12 +168,14 @@ namespace LongWebBrowserShell.Cls.Alibaba
             }
             #endregion
 
+            // The statuses as the page showed them, returned if nothing gets submitted.
+            List<string> pageStatusList = new List<string>(statusList);
             int index = -1;
             #region 经常性无重复检测
-            // Until some row has been marked in this cycle, every empty-status row on the page is
-            // marked and its category is added as "|cat|". Example: statuses [marked, "", ""] with
-            // categories A, B, A become all marked, the record becomes "|B||A|", and later pages
-            // skip this block.
+            // Until some row has been marked in this cycle, the first empty-status row on the page
+            // is marked and its category is added as "|cat|". Example: statuses [marked, "", ""]
+            // with categories A, B, A become [marked, marked, ""], the record becomes "|B|", and
+            // later pages skip this block.
             if (!atLeastOneProductHasSetAsRepost) 
             {
                 foreach (_AlibabaDataGetter.AlibabaProductInfo info in allProductsList)
@@ -188,6 +190,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                         statusList[index] = "已重发";
                         atLeastOneProductHasSetAsRepost = true;
                         allCycleNoRepeatStr += ("|" + info.catName + "|");
+                        break;
                     }
                 }
             }
@@ -232,9 +235,9 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     break;
                 #endregion
                 #region 每个类目都重发
-                // Strategy "1" compares against a page-local string rebuilt from the cycle record
-                // plus the last marked category, and it never updates the cycle record. Example:
-                // empty record and unmarked rows A, A, B, A mark rows 0, 2 and 3.
+                // Strategy "1" compares against a page-local string to which each marking adds the
+                // cycle record and the marked category, and it never updates the cycle record.
+                // Example: empty record and unmarked rows A, B, A, B mark rows 0 and 1.
                 case "1":
                     {
                         string hasApperCatNameStr = "";
@@ -245,7 +248,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                             {
                                 if (!hasApperCatNameStr.Contains("|" + info.catName + "|"))
                                 {
-                                    hasApperCatNameStr = allCycleNoRepeatStr + ("|" + info.catName + "|");
+                                    hasApperCatNameStr += allCycleNoRepeatStr + ("|" + info.catName + "|");
                                     statusList[index] = "已重发";
                                 }
                             }
@@ -256,8 +259,8 @@ namespace LongWebBrowserShell.Cls.Alibaba
                 #region 随机重发
                 // Strategy "2" counts the unmarked rows n and stops if there are none.
                 // Random.Next(1, n) gives 1 to n-1, or 1 when n is 1, with the seed taken from the
-                // current second. Only rows 0 to randomNum-1 are scanned, and the empty ones among
-                // them are marked. Example: n=5 and randomNum 3 scan rows 0 to 2.
+                // current second. The rows are scanned from the top and the first randomNum empty
+                // ones are marked. Example: n=5 and randomNum 3 mark the first three empty rows.
                 case "2":
                     {
                         int hasCommitCount = 0;
@@ -275,7 +278,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                         Random rd = new Random(DateTime.Now.Second);
                         int randomNum = rd.Next(1, hasCommitCount);
                         hasCommitCount = 0;
-                        for (int year = 0; year < randomNum; year++)
+                        for (int year = 0; year < statusList.Count; year++)
                         {
                             if (string.IsNullOrEmpty(statusList[year]))
                             {
@@ -319,9 +322,12 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     #endregion
                 }
             }
-            // The result is ignored. If no repost button is found, nothing is submitted, but the
-            // statuses are still returned as marked.
-            ClickRepostButtonToRepost(webEx);
+            // If no repost button is found, nothing is submitted, and the page's own statuses are
+            // returned.
+            if (!ClickRepostButtonToRepost(webEx))
+            {
+                statusList = pageStatusList;
+            }
             #endregion
             #region 重发后等待1秒
             // 100 × 10 ms, about one second, during which messages are still pumped.
@@ -444,10 +450,10 @@ namespace LongWebBrowserShell.Cls.Alibaba
             #endregion       
             #region 地址处理 确保是HTTPS
             // Adds the scheme when the address lacks "https:", such as an address typed without a
-            // scheme.
+            // scheme; a plain "http://" is replaced.
             if (!productListPageUrl.ToLower().Contains("https:"))
             {
-                productListPageUrl = "https://" + productListPageUrl;
+                productListPageUrl = "https://" + (productListPageUrl.ToLower().StartsWith("http://") ? productListPageUrl.Substring(7) : productListPageUrl);
             }
             #endregion
             #region 进行地址跳转
