@@ -84,6 +84,18 @@ namespace Tests
         }
         #endregion
 
+        #region P1: a product row read for the database
+        [Fact]
+        public void ProductRow_FirstOnThePageHasPosition0()
+        {
+            var doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml("<table><tr data-config='{\"offerId\":\"5\"}'><td><a title=\"n\">n</a></td></tr></table>");
+            MethodInfo read = typeof(AlibabaDataGetter).GetMethod("GetProductsInfoFromNowPage", BindingFlags.Instance | BindingFlags.NonPublic);
+            object info = read.Invoke(new AlibabaDataGetter(), new object[] { doc.DocumentNode.SelectSingleNode("//tr"), 0, "acc" });
+            Assert.Equal(0, info.GetType().GetProperty("indexInCurrentPage").GetValue(info));
+        }
+        #endregion
+
         #region P2: msg from data-config, thumbnail
         [Fact]
         public void MsgFromDataConfig_ExactlyOneOfferIdAndValidJson()

@@ -44,12 +44,17 @@ namespace PlugIn.Alibaba
                     // products. Other rows are skipped without using up an index.
                     if (item.Attributes["data-config"] != null && !string.IsNullOrEmpty(item.Attributes["data-config"].Value))
                     {
-                        aliProductList.Add(GetProductsInfoFromNowPage(item, i, belongAccount));
+                        // A row whose data-config can't be read uses up its index but is not
+                        // collected, so no empty product reaches the database.
+                        AlibabaProductInfo productInfo = GetProductsInfoFromNowPage(item, i, belongAccount);
+                        if (productInfo.isSuccess)
+                        {
+                            aliProductList.Add(productInfo);
+                        }
                         i++;
                     }
                 }
             }
-            // Every collected row is passed on, including rows whose isSuccess is false.
             SaveOrUpdateProductsToDB(aliProductList);
             doc = null;
             nds = null;
@@ -90,9 +95,8 @@ namespace PlugIn.Alibaba
                 return resInfoStruct;
             }
             resInfoStruct.isSuccess = true;
-            // The index counts only rows that carry a data-config attribute and is shifted down by
-            // one. The first such row is stored as -1, the second as 0.
-            resInfoStruct.indexInCurrentPage = index - 1;
+            // The index counts only rows that carry a data-config attribute, from 0.
+            resInfoStruct.indexInCurrentPage = index;
             resInfoStruct.belongAccount = belongAccount;
             SaveCurrentMsg(resInfoStruct.msg);
 
@@ -356,8 +360,10 @@ namespace PlugIn.Alibaba
                     Application.DoEvents();
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                // The rest of the rows are not saved; the error is shown, as for MySql.
+                MessageBox.Show("写入失败。\n"+ex.Message+"\n"+ex.StackTrace);
                 return false;
             }
             finally
@@ -442,8 +448,15 @@ namespace PlugIn.Alibaba
             Image imgForShow = Image.FromFile(pathForPicture);
             GetImageByte(imgForShow, false);
             // The stored thumbnail is scaled to a height of 64 pixels and then encoded as JPEG.
+            // Both images are then released, which frees the file.
             Image imgForDatabase = ReduceImageToSpecHeight(imgForShow, 64);
-            return GetImageByte(imgForDatabase, true);
+            byte[] picBytes = GetImageByte(imgForDatabase, true);
+            imgForShow.Dispose();
+            if (imgForDatabase != null)
+            {
+                imgForDatabase.Dispose();
+            }
+            return picBytes;
         }
         #endregion
 
@@ -479,6 +492,7 @@ namespace PlugIn.Alibaba
                     {
                         objImage.Save(ms, img.RawFormat);
                     } 
+                    objImage.Dispose();
                     data = new byte[ms.Length];
                     ms.Position = 0;
                     //将二进制数据读入到data数组中
