@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Interop part 001: the ActiveX wrappers. Under Mono AxHost constructs but never creates the
+    /// The ActiveX wrappers (AxCHILKATHTTPLib). Under Mono AxHost constructs but never creates the
     /// control, so the wrappers stay unattached (ocx null).
     /// </summary>
     public class InteropTests

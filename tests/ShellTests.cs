@@ -58,7 +58,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// The shell (006): starts and Main's argument checks, run as the named program copies in bin/
+    /// The shell: starts and Main's argument checks, run as the named program copies in bin/
     /// under mono, and the rules the repost engine reads product rows by, on fakes of the MSHTML DOM.
     /// </summary>
     public class ShellTests

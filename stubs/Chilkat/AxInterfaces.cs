@@ -1,4 +1,4 @@
-// Stand-in: declares the interfaces of the Chilkat HTTP ActiveX components that the 001 wrappers
+// Stand-in: declares the interfaces of the Chilkat HTTP ActiveX components that the ActiveX wrappers
 // (AxInterop.CHILKATHTTPLib) call, with exactly the members those wrappers use. Declarations only:
 // under Mono no ActiveX control is ever created, so nothing implements them.
 using System;

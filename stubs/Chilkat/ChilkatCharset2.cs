@@ -1,5 +1,5 @@
 // Stand-in for the Chilkat Charset COM component (ChilkatCharset2Lib), written from the project's
-// caller (004_Baidu PageCrawler): only the members it calls, converting with System.Text.Encoding.
+// caller (Baidu PageCrawler): only the members it calls, converting with System.Text.Encoding.
 // The licence is never granted: UnlockComponent returns 0, so the caller shows its own message.
 // The GUIDs are this stand-in's own.
 using System;

@@ -1,7 +1,7 @@
 // Stand-in for the Chilkat HTTP COM component (CHILKATHTTPLib), written from the project's
-// callers (004_Baidu PageCrawler, 003 AlibabaDataGetter, 006 _AlibabaDBHelper): only the members
-// they call, doing the work with System.Net. The licence is never granted: UnlockComponent
-// returns 0 and IsUnlocked() is 0, so the callers' own checks stay in force.
+// callers (Baidu PageCrawler, PlugIn AlibabaDataGetter, the shell's _AlibabaDBHelper): only the
+// members they call, doing the work with System.Net. The licence is never granted:
+// UnlockComponent returns 0 and IsUnlocked() is 0, so the callers' own checks stay in force.
 // The GUIDs are this stand-in's own.
 using System;
 using System.IO;

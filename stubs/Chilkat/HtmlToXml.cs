@@ -1,5 +1,5 @@
 // Stand-in for the Chilkat HTML-to-XML COM component (CHILKATHTMLTOXMLLib), written from the
-// project's caller (004_Baidu PageCrawler), which only unlocks it. The licence is never granted:
+// project's caller (Baidu PageCrawler), which only unlocks it. The licence is never granted:
 // UnlockComponent returns 0. The GUIDs are this stand-in's own.
 using System.Runtime.InteropServices;
 
