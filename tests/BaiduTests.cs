@@ -148,22 +148,22 @@ namespace Tests
         [InlineData("<html><head><meta charset=\"utf-8\"></head></html>", "")]
         [InlineData("<html><head><meta name=\"x\" content=\"text/html\" /></head></html>", "")]
         [InlineData("<html><head><meta http-equiv=\"content-type\" content=\"text/html; charset=utf-8\"></head></html>", "")]
-        public void ExtractBetweenMarkers_ReadsTheCharsetOfTheHead_OrEmpty(string source, string expected)
+        public void GetCharsetFromSource_ReadsTheCharsetOfTheHead_OrEmpty(string source, string expected)
         {
-            Assert.Equal(expected, Crawler.ExtractBetweenMarkers(source));
+            Assert.Equal(expected, Crawler.GetCharsetFromSource(source));
         }
 
         [Fact]
-        public void ExtractFirstHref_And_LoadFirstHref_ReadTheContentTypeMeta()
+        public void GetContentTypeFromSource_And_FromUrl_ReadTheContentTypeMeta()
         {
             Assert.Equal("text/html; charset=gb2312",
-                Crawler.ExtractFirstHref("<HTML><HEAD><META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/html; charset=GB2312\"></HEAD></HTML>"));
-            Assert.Equal("", Crawler.ExtractFirstHref("<html><head><title>t</title></head></html>"));
-            Assert.Equal("", Crawler.ExtractFirstHref("<html><head><meta http-equiv=\"content-type\"></head></html>"));
+                Crawler.GetContentTypeFromSource("<HTML><HEAD><META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/html; charset=GB2312\"></HEAD></HTML>"));
+            Assert.Equal("", Crawler.GetContentTypeFromSource("<html><head><title>t</title></head></html>"));
+            Assert.Equal("", Crawler.GetContentTypeFromSource("<html><head><meta http-equiv=\"content-type\"></head></html>"));
 
             // The page is read as served: only a lower-case "content-type" matches.
-            Assert.Equal("text/html; charset=utf-8", Crawler.LoadFirstHref(site.Root + "/site/www.example.com/"));
-            Assert.Equal("", Crawler.LoadFirstHref(site.Root + "/site/gb.example.cn/index.html"));
+            Assert.Equal("text/html; charset=utf-8", Crawler.GetContentTypeFromUrl(site.Root + "/site/www.example.com/"));
+            Assert.Equal("", Crawler.GetContentTypeFromUrl(site.Root + "/site/gb.example.cn/index.html"));
         }
 
         #endregion
@@ -171,12 +171,12 @@ namespace Tests
         #region B5 re-encoding, quoted-printable
 
         [Fact]
-        public void Reencode_KeepsWhatGb2312Holds_AndMarksTheRest()
+        public void Utf8ToGb2312_And_Gb2312ToUtf8_KeepWhatGb2312Holds_AndMarkTheRest()
         {
-            Assert.Equal("中文abc", PageCrawler.ReencodeForward("中文abc"));
-            Assert.Equal("中文abc", PageCrawler.ReencodeBackward("中文abc"));
-            Assert.Equal("? ?", PageCrawler.ReencodeForward("€ 한"));
-            Assert.Equal("? ?", PageCrawler.ReencodeBackward("€ 한"));
+            Assert.Equal("中文abc", PageCrawler.Utf8ToGb2312("中文abc"));
+            Assert.Equal("中文abc", PageCrawler.Gb2312ToUtf8("中文abc"));
+            Assert.Equal("? ?", PageCrawler.Utf8ToGb2312("€ 한"));
+            Assert.Equal("? ?", PageCrawler.Gb2312ToUtf8("€ 한"));
         }
 
         [Theory]

@@ -37,7 +37,7 @@ namespace Baidu
 
             List<string> keyList;
             List<string> valueList;
-            string count = conn.CrawlSearchResults(domain, out keyList, out valueList);
+            conn.CrawlSearchResults(domain, out keyList, out valueList);
 
             int nIndex = 0;
             foreach (string key in keyList)

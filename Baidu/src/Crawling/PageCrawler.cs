@@ -65,7 +65,7 @@ namespace Crawling
             {
                 return "";
             }
-            string code = ExtractBetweenMarkers(code_string);
+            string code = GetCharsetFromSource(code_string);
 
             byte[] result = null;
             // Any name other than "utf-8" goes through the converter, including "" when no charset
@@ -200,7 +200,7 @@ namespace Crawling
         /// </summary>
         /// <param name="source"></param>
         /// <returns></returns>
-        public string ExtractBetweenMarkers(string source)
+        public string GetCharsetFromSource(string source)
         {
             // A plain text scan of the lower-cased head. A missing marker either fails the length
             // checks or makes Substring/IndexOf throw, and the catch turns both into "".
@@ -257,7 +257,7 @@ namespace Crawling
         /// </summary>
         /// <param name="source"></param>
         /// <returns></returns>
-        public string ExtractFirstHref(string source)
+        public string GetContentTypeFromSource(string source)
         {
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             // Lower-casing the whole source lets the XPath value "content-type" match whatever
@@ -289,7 +289,7 @@ namespace Crawling
         /// </summary>
         /// <param name="url">指定URL</param>
         /// <returns></returns>
-        public string LoadFirstHref(string url)
+        public string GetContentTypeFromUrl(string url)
         {
             //GB2312 utf-8
             HtmlWeb web = new HtmlWeb();
@@ -318,7 +318,7 @@ namespace Crawling
         /// </summary>
         /// <param name="str">UTF8编码字符串</param>
         /// <returns>GB2312编码字符串</returns>
-        public static string ReencodeForward(string str)
+        public static string Utf8ToGb2312(string str)
         {
             // 声明字符集   
             Encoding utf8, gb2312;
@@ -338,17 +338,17 @@ namespace Crawling
         /// </summary>
         /// <param name="str">GB2312编码字符串</param>
         /// <returns>UTF8编码字符串</returns>
-        public static string ReencodeBackward(string str)
+        public static string Gb2312ToUtf8(string str)
         {
             // 声明字符集   
             Encoding utf8, gb2312;
             // gb2312   
-            utf8 = Encoding.GetEncoding("gb2312");
+            gb2312 = Encoding.GetEncoding("gb2312");
             // utf8   
-            gb2312 = Encoding.GetEncoding("utf-8");
-            byte[] temp = utf8.GetBytes(str);
-            byte[] temp1 = Encoding.Convert(utf8, gb2312, temp);
-            string result = gb2312.GetString(temp1);
+            utf8 = Encoding.GetEncoding("utf-8");
+            byte[] temp = gb2312.GetBytes(str);
+            byte[] temp1 = Encoding.Convert(gb2312, utf8, temp);
+            string result = utf8.GetString(temp1);
             return result;
         }
 
