@@ -23,10 +23,10 @@ namespace LongWebBrowserShell.Cls.Alibaba
             if (webEx.InvokeRequired)
             {
                 FindPageInputElmtEventHandler eventHandler = new FindPageInputElmtEventHandler(FindPageInputElmt);
-                dynamic retuenmnn = webEx.Invoke(eventHandler,new object[] { webEx });
-                if (retuenmnn != null)
+                dynamic retObj = webEx.Invoke(eventHandler,new object[] { webEx });
+                if (retObj != null)
                 {
-                    return retuenmnn as mshtml.IHTMLInputElement;
+                    return retObj as mshtml.IHTMLInputElement;
                 }
                 return null;
             }
@@ -71,10 +71,10 @@ namespace LongWebBrowserShell.Cls.Alibaba
             if (webEx.InvokeRequired)
             {
                 FindConfirmNaviPageElmtEventHandler eventHandler = new FindConfirmNaviPageElmtEventHandler(FindConfirmNaviPageElmt);
-                dynamic retuenmnn = webEx.Invoke(eventHandler, new object[] { webEx });
-                if (retuenmnn != null)
+                dynamic retObj = webEx.Invoke(eventHandler, new object[] { webEx });
+                if (retObj != null)
                 {
-                    return retuenmnn as mshtml.IHTMLElement;
+                    return retObj as mshtml.IHTMLElement;
                 }
                 return null;
             }
@@ -108,10 +108,10 @@ namespace LongWebBrowserShell.Cls.Alibaba
             if (webEx.InvokeRequired)
             {
                 FindProductCheckBoxElmtEventHandler eventHandler = new FindProductCheckBoxElmtEventHandler(FindProductCheckBoxElmt);
-                dynamic retuenmnn = webEx.Invoke(eventHandler, new object[] { webEx,productIndex });
-                if (retuenmnn != null)
+                dynamic retObj = webEx.Invoke(eventHandler, new object[] { webEx,productIndex });
+                if (retObj != null)
                 {
-                    return retuenmnn as mshtml.IHTMLElement;
+                    return retObj as mshtml.IHTMLElement;
                 }
                 return null;
             }

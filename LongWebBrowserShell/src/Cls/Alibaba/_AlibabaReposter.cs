@@ -278,11 +278,11 @@ namespace LongWebBrowserShell.Cls.Alibaba
                         Random rd = new Random(DateTime.Now.Second);
                         int randomNum = rd.Next(1, hasCommitCount);
                         hasCommitCount = 0;
-                        for (int year = 0; year < statusList.Count; year++)
+                        for (int i = 0; i < statusList.Count; i++)
                         {
-                            if (string.IsNullOrEmpty(statusList[year]))
+                            if (string.IsNullOrEmpty(statusList[i]))
                             {
-                                statusList[year] = "已重发";
+                                statusList[i] = "已重发";
                                 hasCommitCount++;
                             }
                             if (hasCommitCount >= randomNum)
@@ -297,9 +297,9 @@ namespace LongWebBrowserShell.Cls.Alibaba
                 // Any other value, including a missing setting and "999", marks every row, even
                 // rows already marked.
                 default:
-                    for (int year = 0; year < statusList.Count; year++)
+                    for (int i = 0; i < statusList.Count; i++)
                     {
-                        statusList[year] = "已重发";
+                        statusList[i] = "已重发";
                     }
                     break;
                 #endregion
@@ -331,7 +331,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
             #endregion
             #region 重发后等待1秒
             // 100 × 10 ms, about one second, during which messages are still pumped.
-            for (int second = 0; second < 100; second++)
+            for (int i = 0; i < 100; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
@@ -378,29 +378,29 @@ namespace LongWebBrowserShell.Cls.Alibaba
 
             #region 等待当前时间在重发时间段内
             bool isCanRunInNow = true;
-            string canRepostTimeYearStr = "";
+            string canRepostHoursStr = "";
             string nowTimeHourStr = "";
             do 
             {
                 isCanRunInNow = true;
                 // Re-read on every pass, so changing the allowed hours takes effect without a
                 // restart.
-                canRepostTimeYearStr = INIHelper.Read("config", "canRepostHoursValue", configSavePath);
-                if (!string.IsNullOrEmpty(canRepostTimeYearStr))
+                canRepostHoursStr = INIHelper.Read("config", "canRepostHoursValue", configSavePath);
+                if (!string.IsNullOrEmpty(canRepostHoursStr))
                 {
                     // Spaces are removed so that entries such as "| 9点" still match the token
                     // built below.
-                    canRepostTimeYearStr = canRepostTimeYearStr.Replace(" ", "");
+                    canRepostHoursStr = canRepostHoursStr.Replace(" ", "");
                 }
                 else
                 {
-                    canRepostTimeYearStr = "";
+                    canRepostHoursStr = "";
                 }
                 // The token is "|" + hour + "点", so hour 9 requires "|9点" in the setting. "|1点"
                 // does not match inside "|10点". An empty setting contains no token, so the loop
                 // keeps waiting.
                 nowTimeHourStr ="|"+ DateTime.Now.Hour.ToString()+"点";
-                if (!canRepostTimeYearStr.Contains(nowTimeHourStr))
+                if (!canRepostHoursStr.Contains(nowTimeHourStr))
                 {
                     isCanRunInNow = false;
                     // 500 × 100 ms, about 50 seconds, between checks of the current hour.
@@ -471,7 +471,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                 // Each pass is counted as 1000 ms (100 × 10 ms of sleep), whatever DoEvents adds.
                 // After more than 30 passes the loop stops silently, and the caller continues on
                 // whatever page is loaded.
-                for (int year = 0; year < 100; year++)
+                for (int i = 0; i < 100; i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
@@ -505,7 +505,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
             // About two seconds for the confirmation dialog to appear. Confirm is clicked only if
             // it is found, then there is another two-second pause. The result is true whether or
             // not confirm was found.
-            for (int second = 0; second < 200; second++)
+            for (int i = 0; i < 200; i++)
             {
                 Thread.Sleep(10);
                 Application.DoEvents();
@@ -515,7 +515,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
             {
                 repostConfirmElmt.click();
             }
-            for (int second = 0; second < 200; second++)
+            for (int i = 0; i < 200; i++)
             {
                 Thread.Sleep(10);
                 Application.DoEvents();
