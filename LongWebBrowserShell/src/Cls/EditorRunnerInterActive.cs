@@ -81,7 +81,7 @@ namespace LongWebBrowserShell.Cls
             {
                 // wParam carries Program.projectIdStr parsed as an int, not the projectIdStr
                 // argument. int.Parse throws if that global is not numeric. lParam is zero.
-                MessageCommunicate.PostMessage((IntPtr)editHwnd, 1027, (IntPtr)int.Parse(Program.projectIdStr), (IntPtr)0);
+                MessageCommunicate.PostMessage((IntPtr)editHwnd, JSEditorForm.WM_RUNNER_FEEDBACK, (IntPtr)int.Parse(Program.projectIdStr), IntPtr.Zero);
             }
         }
         #endregion

@@ -496,7 +496,7 @@ namespace PlugIn.Alibaba
                     data = new byte[ms.Length];
                     ms.Position = 0;
                     //将二进制数据读入到data数组中
-                    ms.Read(data, 0, Convert.ToInt32(data.Length)); 
+                    ms.Read(data, 0, data.Length); 
                 }
             }
             return data;

@@ -31,8 +31,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
             {
                 RepostSpecProductEventHandler del = new RepostSpecProductEventHandler(RepostSpecProduct);
                 object[] array = new object[] { webEx, pageIndex, productIndex };
-                bool retObj = (bool)webEx.Invoke(del, array);
-                return retObj;
+                return (bool)webEx.Invoke(del, array);
             }
 
             //确认位于指定页号的界面

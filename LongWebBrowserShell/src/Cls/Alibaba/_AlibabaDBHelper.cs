@@ -350,7 +350,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
                     // end.
                     bytes = new byte[memoryStream.Length];
                     memoryStream.Position = 0;
-                    memoryStream.Read(bytes, 0, Convert.ToInt32(bytes.Length));
+                    memoryStream.Read(bytes, 0, bytes.Length);
                 }
             }
 

@@ -212,8 +212,7 @@ namespace LongWebBrowserShell.Cls.Alibaba
             {
                 FindNextPageAndGoNextEventHandler del = new FindNextPageAndGoNextEventHandler(FindNextPageAndGoNext);
                 object[] array = new object[] { webEx };
-                bool retVal = (bool)webEx.Invoke(del, array);
-                return retVal;
+                return (bool)webEx.Invoke(del, array);
             }
 
             // FindNextPageElmt runs here already on the UI thread, so its InvokeRequired branch is
