@@ -43,7 +43,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("Header" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.Header);
+          return ocx.Header;
         }
       }
       /// <summary>
@@ -59,7 +59,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("Body" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (object)(ocx.Body);
+          return ocx.Body;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(3)]
@@ -71,7 +71,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("bodyStr" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.bodyStr);
+          return ocx.bodyStr;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(4)]
@@ -83,7 +83,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("StatusLine" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.StatusLine);
+          return ocx.StatusLine;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(5)]
@@ -95,7 +95,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("StatusCode" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.StatusCode);
+          return ocx.StatusCode;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(6)]
@@ -107,7 +107,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("Charset" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.Charset);
+          return ocx.Charset;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(7)]
@@ -119,7 +119,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("Domain" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.Domain);
+          return ocx.Domain;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(8)]
@@ -131,7 +131,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("ContentLength" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.ContentLength);
+          return ocx.ContentLength;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(9)]
@@ -143,7 +143,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("Date" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (System.DateTime)(ocx.Date);
+          return ocx.Date;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(12)]
@@ -155,7 +155,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("NumHeaderFields" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.NumHeaderFields);
+          return ocx.NumHeaderFields;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(15)]
@@ -167,7 +167,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("NumCookies" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.NumCookies);
+          return ocx.NumCookies;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(24)]
@@ -179,7 +179,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("BodyQP" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.BodyQP);
+          return ocx.BodyQP;
         }
       }    
       public virtual string GetHeaderField(string name)
@@ -188,8 +188,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetHeaderField" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetHeaderField(name);
-        return ret;
+        return ocx.GetHeaderField(name);
       }
       public virtual string GetHeaderFieldAttr(string name, string attrName)
       {
@@ -197,8 +196,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetHeaderFieldAttr" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetHeaderFieldAttr(name, attrName);
-        return ret;
+        return ocx.GetHeaderFieldAttr(name, attrName);
       }
       /// <summary>
       /// Pair with NumHeaderFields to enumerate headers. The index range is whatever the control
@@ -210,8 +208,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetHeaderName" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetHeaderName(index);
-        return ret;
+        return ocx.GetHeaderName(index);
       }
       public virtual string GetHeaderValue(int index)
       {
@@ -219,8 +216,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetHeaderValue" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetHeaderValue(index);
-        return ret;
+        return ocx.GetHeaderValue(index);
       }
       /// <summary>
       /// The cookie accessors take an index bounded by NumCookies. No range check is made here.
@@ -231,8 +227,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetCookiePath" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetCookiePath(index);
-        return ret;
+        return ocx.GetCookiePath(index);
       }
       public virtual string GetCookieDomain(int index)
       {
@@ -240,8 +235,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetCookieDomain" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetCookieDomain(index);
-        return ret;
+        return ocx.GetCookieDomain(index);
       }
       public virtual string GetCookieName(int index)
       {
@@ -249,8 +243,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetCookieName" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetCookieName(index);
-        return ret;
+        return ocx.GetCookieName(index);
       }
       public virtual string GetCookieExpiresStr(int index)
       {
@@ -258,8 +251,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetCookieExpiresStr" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetCookieExpiresStr(index);
-        return ret;
+        return ocx.GetCookieExpiresStr(index);
       }
       public virtual string GetCookieValue(int index)
       {
@@ -267,8 +259,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetCookieValue" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetCookieValue(index);
-        return ret;
+        return ocx.GetCookieValue(index);
       }
       /// <summary>
       /// Same cookie as GetCookieExpiresStr, returned as a DateTime converted by COM interop rather
@@ -280,8 +271,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetCookieExpires" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        System.DateTime ret = (System.DateTime)ocx.GetCookieExpires(index);
-        return ret;
+        return ocx.GetCookieExpires(index);
       }
       /// <summary>
       /// The returned string can be passed to Unserialize on another instance to restore the
@@ -293,8 +283,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("Serialize" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.Serialize();
-        return ret;
+        return ocx.Serialize();
       }
       public virtual void Unserialize(string str)
       {
@@ -313,8 +302,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveBodyBinary" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveBodyBinary(path);
-        return ret;
+        return ocx.SaveBodyBinary(path);
       }
       /// <summary>
       /// bCrlf is an int flag, not a bool, because the COM signature uses an integer. It is
@@ -326,8 +314,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveBodyText" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveBodyText(bCrlf, path);
-        return ret;
+        return ocx.SaveBodyText(bCrlf, path);
       }
       /// <summary>
       /// AxHost calls this once the ActiveX control has been created. Until then ocx is null and
@@ -368,7 +355,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastErrorText" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.LastErrorText);
+          return ocx.LastErrorText;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(2)]
@@ -380,7 +367,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastErrorXml" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.LastErrorXml);
+          return ocx.LastErrorXml;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(3)]
@@ -392,7 +379,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastErrorHtml" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.LastErrorHtml);
+          return ocx.LastErrorHtml;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(5)]
@@ -404,7 +391,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastEtagFetched" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.LastEtagFetched);
+          return ocx.LastEtagFetched;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(6)]
@@ -416,7 +403,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastExpirationFetched" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (System.DateTime)(ocx.LastExpirationFetched);
+          return ocx.LastExpirationFetched;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(7)]
@@ -428,7 +415,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastHitExpired" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.LastHitExpired);
+          return ocx.LastHitExpired;
         }
       }
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DispId(8)]
@@ -440,7 +427,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("LastKeyFetched" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (string)(ocx.LastKeyFetched);
+          return ocx.LastKeyFetched;
         }
       }
       /// <summary>
@@ -457,7 +444,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("Level" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.Level);
+          return ocx.Level;
         }
         // Uses PropertySet in the exception so the error reports a write, not a read.
         set
@@ -481,7 +468,7 @@ namespace AxCHILKATHTTPLib
           {
             throw new AxHost.InvalidActiveXStateException("NumRoots" , AxHost.ActiveXInvokeKind.PropertyGet);
           }
-          return (int)(ocx.NumRoots);
+          return ocx.NumRoots;
         }
       }    
       /// <summary>
@@ -493,8 +480,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveLastError" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveLastError(logFilename);
-        return ret;
+        return ocx.SaveLastError(logFilename);
       }
       /// <summary>
       /// No return value, so a failure here can surface only through the control itself, for
@@ -514,8 +500,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("DeleteAll" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.DeleteAll();
-        return ret;
+        return ocx.DeleteAll();
       }
       public virtual int DeleteAllExpired()
       {
@@ -523,8 +508,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("DeleteAllExpired" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.DeleteAllExpired();
-        return ret;
+        return ocx.DeleteAllExpired();
       }
       public virtual int DeleteFromCache(string url)
       {
@@ -532,8 +516,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("DeleteFromCache" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.DeleteFromCache(url);
-        return ret;
+        return ocx.DeleteFromCache(url);
       }
       /// <summary>
       /// Entries older than dt are removed. The result is the control's int, passed through.
@@ -544,8 +527,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("DeleteOlder" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.DeleteOlder(dt);
-        return ret;
+        return ocx.DeleteOlder(dt);
       }
       /// <summary>
       /// Returns a variant as object, mirroring the object data accepted by SaveToCache.
@@ -556,8 +538,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("FetchFromCache" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        object ret = (object)ocx.FetchFromCache(url);
-        return ret;
+        return ocx.FetchFromCache(url);
       }
       public virtual string GetEtag(string url)
       {
@@ -565,8 +546,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetEtag" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetEtag(url);
-        return ret;
+        return ocx.GetEtag(url);
       }
       public virtual System.DateTime GetExpiration(string url)
       {
@@ -574,8 +554,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetExpiration" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        System.DateTime ret = (System.DateTime)ocx.GetExpiration(url);
-        return ret;
+        return ocx.GetExpiration(url);
       }
       public virtual string GetFilename(string url)
       {
@@ -583,8 +562,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetFilename" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetFilename(url);
-        return ret;
+        return ocx.GetFilename(url);
       }
       public virtual string GetRoot(int index)
       {
@@ -592,8 +570,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetRoot" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.GetRoot(index);
-        return ret;
+        return ocx.GetRoot(index);
       }
       public virtual int IsCached(string url)
       {
@@ -601,8 +578,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("IsCached" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.IsCached(url);
-        return ret;
+        return ocx.IsCached(url);
       }
       /// <summary>
       /// expire is marshalled as a COM date. Use the NoExpire or Dt variants to store without an
@@ -614,8 +590,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveToCache" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveToCache(url, expire, eTag, data);
-        return ret;
+        return ocx.SaveToCache(url, expire, eTag, data);
       }
       public virtual int SaveToCacheNoExpire(string url, string eTag, object data)
       {
@@ -623,8 +598,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveToCacheNoExpire" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveToCacheNoExpire(url, eTag, data);
-        return ret;
+        return ocx.SaveToCacheNoExpire(url, eTag, data);
       }
       public virtual int UpdateExpiration(string url, System.DateTime dt)
       {
@@ -632,8 +606,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("UpdateExpiration" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.UpdateExpiration(url, dt);
-        return ret;
+        return ocx.UpdateExpiration(url, dt);
       }
       /// <summary>
       /// The text methods use a key instead of a URL but share the same cache and roots.
@@ -644,8 +617,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("FetchText" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        string ret = (string)ocx.FetchText(key);
-        return ret;
+        return ocx.FetchText(key);
       }
       public virtual int SaveText(string key, System.DateTime expire, string eTag, string strData)
       {
@@ -653,8 +625,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveText" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveText(key, expire, eTag, strData);
-        return ret;
+        return ocx.SaveText(key, expire, eTag, strData);
       }
       public virtual int SaveTextNoExpire(string key, string eTag, string strData)
       {
@@ -662,8 +633,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveTextNoExpire" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveTextNoExpire(key, eTag, strData);
-        return ret;
+        return ocx.SaveTextNoExpire(key, eTag, strData);
       }
       /// <summary>
       /// Returns a library date object instead of a DateTime. Ownership and lifetime follow the COM
@@ -675,8 +645,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("GetExpirationDt" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        CHILKATHTTPLib.ICkDateTime ret = (CHILKATHTTPLib.ICkDateTime)ocx.GetExpirationDt(key);
-        return ret;
+        return ocx.GetExpirationDt(key);
       }
       /// <summary>
       /// Same as SaveToCache, but the expiry is an ICkDateTime passed through as given.
@@ -687,8 +656,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveToCacheDt" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveToCacheDt(url, expire, eTag, data);
-        return ret;
+        return ocx.SaveToCacheDt(url, expire, eTag, data);
       }
       public virtual int UpdateExpirationDt(string url, CHILKATHTTPLib.ICkDateTime dt)
       {
@@ -696,8 +664,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("UpdateExpirationDt" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.UpdateExpirationDt(url, dt);
-        return ret;
+        return ocx.UpdateExpirationDt(url, dt);
       }
       public virtual int SaveTextDt(string key, CHILKATHTTPLib.ICkDateTime expire, string eTag, string strData)
       {
@@ -705,8 +672,7 @@ namespace AxCHILKATHTTPLib
         {
           throw new AxHost.InvalidActiveXStateException("SaveTextDt" , AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = (int)ocx.SaveTextDt(key, expire, eTag, strData);
-        return ret;
+        return ocx.SaveTextDt(key, expire, eTag, strData);
       }
       /// <summary>
       /// Failure is swallowed as in the response wrapper, so a cache control that fails to attach
