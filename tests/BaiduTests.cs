@@ -54,7 +54,7 @@ namespace Tests
             this.site = site;
         }
 
-        #region B1 start, B2 crawl
+        #region Start, crawl
 
         [Fact]
         public void Start_ShowsTheLicenceMessage_ThenBuildsForm1()
@@ -114,7 +114,7 @@ namespace Tests
 
         #endregion
 
-        #region B3 page text, B4 charset lookup
+        #region Page text, charset lookup
 
         [Fact]
         public void FetchPageText_ConvertsAGb2312Page_AndKeepsAUtf8Page()
@@ -168,7 +168,7 @@ namespace Tests
 
         #endregion
 
-        #region B5 re-encoding, quoted-printable
+        #region Re-encoding, quoted-printable
 
         [Fact]
         public void Utf8ToGb2312_And_Gb2312ToUtf8_KeepWhatGb2312Holds_AndMarkTheRest()

@@ -20,9 +20,9 @@ namespace Tests
     /// placeholder picture) as the shell's and the plug-in's code reach it. Paths are the
     /// library's, under Application.StartupPath; the tests run with MONO_IOMAP=all.
     /// </summary>
-    public class LibraryJobTests
+    public class LibraryTests
     {
-        #region L2: product list page address from the Alibaba config INI
+        #region Product list page address from the Alibaba config INI
         [Fact]
         public void ProductListPage_ConfiguredAddress_ElseTheDefault()
         {
@@ -49,7 +49,7 @@ namespace Tests
         }
         #endregion
 
-        #region L5: editor/runner hand-over INI
+        #region Editor/runner hand-over INI
         [Fact]
         public void HandOver_EditorHandleSaved_FeedBackReadsTheRunnersCookie()
         {
@@ -84,7 +84,7 @@ namespace Tests
         }
         #endregion
 
-        #region P1: a product row read for the database
+        #region A product row read for the database
         [Fact]
         public void ProductRow_FirstOnThePageHasPosition0()
         {
@@ -96,7 +96,7 @@ namespace Tests
         }
         #endregion
 
-        #region P2: msg from data-config, thumbnail
+        #region Msg from data-config, thumbnail
         [Fact]
         public void MsgFromDataConfig_ExactlyOneOfferIdAndValidJson()
         {
@@ -127,7 +127,7 @@ namespace Tests
         }
         #endregion
 
-        #region L6: error submission from the shell's exception handlers
+        #region Error submission from the shell's exception handlers
         static string reportPath = Application.StartupPath + @"\ErrorReport.txt";
 
         /// <summary>
