@@ -419,14 +419,14 @@ namespace Crawling
             // Accepts only uppercase hex digits, so any other character returns -1. For example,
             // "4F" gives 4*16+15 = 79.
             Int32 result = 0;
-            string _Source = "0123456789ABCDEF";
+            string hexDigits = "0123456789ABCDEF";
             for (int i = 0; i < source.Length; i++)
             {
-                if (_Source.IndexOf(source[i]) == -1)
+                if (hexDigits.IndexOf(source[i]) == -1)
                 {
                     return -1;
                 }
-                result = result * 0x10 + _Source.IndexOf(source[i]);
+                result = result * 0x10 + hexDigits.IndexOf(source[i]);
             }
             return result;
         }

@@ -166,7 +166,7 @@ namespace LongWebBrowserShell.Cls
             // Names and values were added in pairs, so both lists have the same length and one
             // index walks them together.
             int index = 0;
-            foreach (string cookieViceName in cookieNameList)
+            foreach (string cookieName in cookieNameList)
             {
                 InternetSetCookie(urlStr, cookieNameList[index], cookieValList[index]);
                 index++;
